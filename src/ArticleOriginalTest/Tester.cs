@@ -140,9 +140,9 @@ namespace ArticleOriginalTest
 				for (int n = 0; n < s.Length; n += char_limit)
 				{
 					int len = char_limit;
-					// For a 50-char line the pieces start at 0 and 38, with lengths 38 and 11.
-					if (n + char_limit > s.Length - 1)
-						len = s.Length - 1 - n;
+					// For a 50-char line the pieces start at 0 and 38, with lengths 38 and 12.
+					if (n + char_limit > s.Length)
+						len = s.Length - n;
 					string temp = s.Substring(n, len).Trim();
 					temp = unify_chars(temp);
 					// Pieces of 15 chars or fewer after trimming are dropped here, as well as in
