@@ -60,5 +60,18 @@ namespace ArticleOriginalTest.Tests
 			if (mustVerify)
 				Assert.Equal((Original, ""), (calls[1].sentense, calls[1].error));
 		}
+
+		[Fact]
+		public void AnEngineThatCannotBeReachedIsReported() {
+			var proxy = WebRequest.DefaultWebProxy;
+			WebRequest.DefaultWebProxy = new WebProxy("127.0.0.1", 1);
+			double result = 0;
+			try {
+				new Tester(new SearchRepo("Baidu", "id=1")) { mustVerify = false }.GetScore(new[] { Original }, (index, sentense, score, url, error) => result = score);
+			} finally {
+				WebRequest.DefaultWebProxy = proxy;
+			}
+			Assert.Equal(-1, result);
+		}
 	}
 }
