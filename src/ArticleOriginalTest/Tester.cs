@@ -31,10 +31,8 @@ namespace ArticleOriginalTest
 
 			var rnd = new Random();
 			//break order
-			var sntl=new List<string>(sentenses);
 			// Shuffled so that pieces are queried out of article order.
-			sntl = System.Linq.Enumerable.OrderBy(sntl,(x)=> rnd.Next()).ToList();
-			sentenses = sntl.ToArray();
+			sentenses = sentenses.OrderBy(x => rnd.Next()).ToArray();
 
 			return GetScore(sentenses, onSentenseDone);
 		}
