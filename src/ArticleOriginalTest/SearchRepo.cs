@@ -18,7 +18,6 @@ namespace ArticleOriginalTest
 		readonly string[] engine;
 		public string cookies;
 		public Uri url;
-		public HttpWebResponse resp;
 		public double rate = 1;
 
 		public SearchRepo(string engine0, string cookies0) {
@@ -31,7 +30,7 @@ namespace ArticleOriginalTest
 			var req = (HttpWebRequest)WebRequest.Create(url);
 			req.AllowAutoRedirect = false;
 			req.Headers["Cookie"] = cookies;
-			resp = (HttpWebResponse)req.GetResponse();
+			var resp = (HttpWebResponse)req.GetResponse();
 			string html;
 			using (var reader = new StreamReader(resp.GetResponseStream(), Encoding.UTF8))
 				html = reader.ReadToEnd();

@@ -64,7 +64,6 @@ namespace ArticleOriginalTest
 					
 				} catch (Exception ex) {
 					Console.WriteLine("Error: GetStatementDis: " + ex);
-					var loc = repo.resp?.Headers["Location"];
 
 					onSentenseDone(si, trim_sentense, -1, repo.url.ToString(),ex.Message );
 					if (!mustVerify)
