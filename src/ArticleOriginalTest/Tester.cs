@@ -130,8 +130,8 @@ namespace ArticleOriginalTest
 		public string[] SplitArticle(string originalText)
 		{
 			var sentences = new List<string>();
-			string wj1 = originalText.Replace("\t", "");
-			string[] ss = regNewLine.Split(wj1);
+			string text = originalText.Replace("\t", "");
+			string[] ss = regNewLine.Split(text);
 			foreach (string s in ss)
 			{
 				for (int n = 0; n < s.Length; n += char_limit)
