@@ -20,13 +20,13 @@ namespace ArticleOriginalTest
 		public bool hold;
 		public string originalText;
 
-		public delegate void SentenseDoneDelegaet(int index, string sentense, double score,string url, string error);
+		public delegate void SentenseDoneDelegate(int index, string sentense, double score,string url, string error);
 		readonly Regex regNewLine;
 		public Tester(SearchRepo repo0) {
 			regNewLine = new Regex("[\\r\\n]+", RegexOptions.Compiled | RegexOptions.IgnoreCase);
 			repo = repo0;
 		}
-		public double GetArticleOriginality(string text, SentenseDoneDelegaet onSentenseDone) {
+		public double GetArticleOriginality(string text, SentenseDoneDelegate onSentenseDone) {
 			var sentenses = SplitArticle(text);
 
 			var rnd = new Random();
@@ -38,7 +38,7 @@ namespace ArticleOriginalTest
 		}
 
 
-		public double GetScore(string[] sentenses, SentenseDoneDelegaet onSentenseDone) {
+		public double GetScore(string[] sentenses, SentenseDoneDelegate onSentenseDone) {
 			var scores = new List<double>();
 			for (int si = 0; si < sentenses.Length; si++) {
 				string sentense = sentenses[si];
